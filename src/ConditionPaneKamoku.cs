@@ -92,23 +92,23 @@ namespace CKaikei
         /// </summary>
         private void InitializeComponent()
         {
-            this.endkmkTextBox = new MaplesoftLibrary.NumericTextBox();
-            this.bgnkmkTextBox = new MaplesoftLibrary.NumericTextBox();
+            this.endkmkTextBox = new VallanexLibrary.NumericTextBox();
+            this.bgnkmkTextBox = new VallanexLibrary.NumericTextBox();
             this.endkmkLabel = new ThreeDLabel();
             this.bgnkmkLabel = new ThreeDLabel();
             this.kamokuLabel = new ThreeDLabel();
-            this.bgnkmknameTextBox = new MaplesoftLibrary.MultiByteTextBox();
-            this.endkmknameTextBox = new MaplesoftLibrary.MultiByteTextBox();
+            this.bgnkmknameTextBox = new VallanexLibrary.MultiByteTextBox();
+            this.endkmknameTextBox = new VallanexLibrary.MultiByteTextBox();
             this.bgnkmkButton = new System.Windows.Forms.Button();
             this.endkmkButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // endkmkTextBox
             // 
-            this.endkmkTextBox.Format = "##";
+            this.endkmkTextBox.Format = "####";
             this.endkmkTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.endkmkTextBox.Location = new System.Drawing.Point(134, 23);
-            this.endkmkTextBox.MaxLength = 2;
+            this.endkmkTextBox.MaxLength = 4;
             this.endkmkTextBox.Name = "endkmkTextBox";
             this.endkmkTextBox.Sign = false;
             this.endkmkTextBox.Size = new System.Drawing.Size(44, 22);
@@ -124,10 +124,10 @@ namespace CKaikei
             // 
             // bgnkmkTextBox
             // 
-            this.bgnkmkTextBox.Format = "##";
+            this.bgnkmkTextBox.Format = "####";
             this.bgnkmkTextBox.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.bgnkmkTextBox.Location = new System.Drawing.Point(134, 0);
-            this.bgnkmkTextBox.MaxLength = 2;
+            this.bgnkmkTextBox.MaxLength = 4;
             this.bgnkmkTextBox.Name = "bgnkmkTextBox";
             this.bgnkmkTextBox.Sign = false;
             this.bgnkmkTextBox.Size = new System.Drawing.Size(44, 22);
@@ -148,7 +148,7 @@ namespace CKaikei
             this.endkmkLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.endkmkLabel.EvenAlignment = true;
             this.endkmkLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.endkmkLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.endkmkLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.endkmkLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.endkmkLabel.Location = new System.Drawing.Point(88, 23);
             this.endkmkLabel.Margin = new System.Windows.Forms.Padding(3, 2, 3, 0);
@@ -164,7 +164,7 @@ namespace CKaikei
             this.bgnkmkLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.bgnkmkLabel.EvenAlignment = true;
             this.bgnkmkLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.bgnkmkLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.bgnkmkLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.bgnkmkLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.bgnkmkLabel.Location = new System.Drawing.Point(88, 0);
             this.bgnkmkLabel.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
@@ -180,7 +180,7 @@ namespace CKaikei
             this.kamokuLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.kamokuLabel.EvenAlignment = true;
             this.kamokuLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.kamokuLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.kamokuLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.kamokuLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.kamokuLabel.Location = new System.Drawing.Point(0, 0);
             this.kamokuLabel.Margin = new System.Windows.Forms.Padding(3, 2, 3, 0);
@@ -256,13 +256,13 @@ namespace CKaikei
 
         #endregion
 
-        MaplesoftLibrary.NumericTextBox endkmkTextBox;
-        MaplesoftLibrary.NumericTextBox bgnkmkTextBox;
+        VallanexLibrary.NumericTextBox endkmkTextBox;
+        VallanexLibrary.NumericTextBox bgnkmkTextBox;
         ThreeDLabel endkmkLabel;
         ThreeDLabel bgnkmkLabel;
         ThreeDLabel kamokuLabel;
-        MaplesoftLibrary.MultiByteTextBox bgnkmknameTextBox;
-        MaplesoftLibrary.MultiByteTextBox endkmknameTextBox;
+        VallanexLibrary.MultiByteTextBox bgnkmknameTextBox;
+        VallanexLibrary.MultiByteTextBox endkmknameTextBox;
         System.Windows.Forms.Button bgnkmkButton;
         System.Windows.Forms.Button endkmkButton;
         #endregion

@@ -97,7 +97,7 @@ namespace CKaikei
             this.enddayLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.enddayLabel.EvenAlignment = true;
             this.enddayLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.enddayLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.enddayLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.enddayLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.enddayLabel.Location = new System.Drawing.Point(88, 23);
             this.enddayLabel.Margin = new System.Windows.Forms.Padding(3, 2, 3, 0);
@@ -113,7 +113,7 @@ namespace CKaikei
             this.bgndayLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.bgndayLabel.EvenAlignment = true;
             this.bgndayLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.bgndayLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.bgndayLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.bgndayLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.bgndayLabel.Location = new System.Drawing.Point(88, 0);
             this.bgndayLabel.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
@@ -129,7 +129,7 @@ namespace CKaikei
             this.kikanLabel.BackColor = System.Drawing.SystemColors.ScrollBar;
             this.kikanLabel.EvenAlignment = true;
             this.kikanLabel.Font = new Font("MS UI Gothic", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
-            this.kikanLabel.FrameStyle = MaplesoftLibrary.DrawFrameStyle.SingleFrame;
+            this.kikanLabel.FrameStyle = VallanexLibrary.DrawFrameStyle.SingleFrame;
             this.kikanLabel.LineAlignment = System.Drawing.StringAlignment.Center;
             this.kikanLabel.Location = new System.Drawing.Point(0, 0);
             this.kikanLabel.Margin = new System.Windows.Forms.Padding(3, 2, 3, 0);

@@ -3,6 +3,13 @@ using System.Windows.Forms;
 
 namespace CKaikei
 {
+   public class KAMOKUREC
+   {
+      public int kmkcod;
+      public string kmknam = "";
+      public int ysngak;
+   }
+
    public class MOTOCHOREC
    {
       public byte meikbn;
@@ -18,6 +25,11 @@ namespace CKaikei
 
    public class SIWAKEREC : ICloneable
    {
+      public static class FIELD_INDEX
+      {
+         public const int HIZUKE = 4;
+      }
+
       public DateTime hizuke;
       public int dbtcod;
       public int cdtcod;

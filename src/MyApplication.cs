@@ -156,7 +156,7 @@ namespace CKaikei
          return string.Format("PAGE {0}", pageNum);
       }
 
-      public static string GetDateString(DateTime date, string format)
+      public static string GetDateString(DateTime date, string format = null)
       {
          if (date == nullDate)
             return "";

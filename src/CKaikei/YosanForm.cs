@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Text;
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace CKaikei
 {

@@ -112,6 +112,10 @@ namespace CKaikei {
                     p = Pens.Black;
                     p2 = Pens.Black;
                     break;
+                case VallanexLibrary.DrawFrameStyle.SingleFrame:
+                    p = SystemPens.ControlDark;
+                    p2 = SystemPens.ControlDark;
+                    break;
                 }
 
                 g.DrawLine(p, r.Left, r.Bottom, r.Left, r.Top);

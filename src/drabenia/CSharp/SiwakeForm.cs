@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using MaplesoftLibrary;
+using VallanexLibrary;
 
 namespace CKaikei {
 	public partial class SiwakeForm : Form {
@@ -306,6 +306,7 @@ namespace CKaikei {
 			if ( update ) {
 				if ( siwakeRec.hizuke == KaikeiData.SiwakeRecList[ index ].hizuke ) {
 					KaikeiData.SiwakeRecList[ index ]			= siwakeRec;
+					KaikeiData.Modified					= true;
 					scrollWnd.RedrawRow( index );
 					return	true;
 				}

@@ -17,7 +17,7 @@ namespace CKaikei {
 			this.editButton				= new System.Windows.Forms.Button();
 			this.beginCodeLabel			= new System.Windows.Forms.Label();
 			this.showButton				= new System.Windows.Forms.Button();
-			this.scrollWnd				= new MaplesoftLibrary.ScrollWnd();
+			this.scrollWnd				= new VallanexLibrary.ScrollWnd();
 			this.closeButton			= new System.Windows.Forms.Button();
 			this.topPanel				= new System.Windows.Forms.Panel();
 			this.bottomPanel			= new System.Windows.Forms.Panel();
@@ -102,10 +102,10 @@ namespace CKaikei {
 			this.scrollWnd.Size			= new System.Drawing.Size( 700, 414 );
 			this.scrollWnd.TabIndex		= 1;
 			this.scrollWnd.Text			= "scrollWnd1";
-			this.scrollWnd.DrawHeaderName	+= new MaplesoftLibrary.ScrollWnd.DrawHeaderNameEventHandler( this.scrollWnd_DrawHeaderName );
-			this.scrollWnd.DrawHeader		+= new MaplesoftLibrary.ScrollWnd.DrawHeaderEventHandler( this.scrollWnd_DrawHeader );
-			this.scrollWnd.DrawDataName		+= new MaplesoftLibrary.ScrollWnd.DrawDataNameEventHandler( this.scrollWnd_DrawDataName );
-			this.scrollWnd.DrawData			+= new MaplesoftLibrary.ScrollWnd.DrawDataEventHandler( this.scrollWnd_DrawData );
+			this.scrollWnd.DrawHeaderName	+= new VallanexLibrary.ScrollWnd.DrawHeaderNameEventHandler( this.scrollWnd_DrawHeaderName );
+			this.scrollWnd.DrawHeader		+= new VallanexLibrary.ScrollWnd.DrawHeaderEventHandler( this.scrollWnd_DrawHeader );
+			this.scrollWnd.DrawDataName		+= new VallanexLibrary.ScrollWnd.DrawDataNameEventHandler( this.scrollWnd_DrawDataName );
+			this.scrollWnd.DrawData			+= new VallanexLibrary.ScrollWnd.DrawDataEventHandler( this.scrollWnd_DrawData );
 			this.scrollWnd.KeyDown			+= new System.Windows.Forms.KeyEventHandler( this.scrollWnd_KeyDown );
 			this.scrollWnd.MouseClick		+= new System.Windows.Forms.MouseEventHandler( this.scrollWnd_MouseClick );
 			this.scrollWnd.MouseDoubleClick	+= new System.Windows.Forms.MouseEventHandler( this.scrollWnd_MouseDoubleClick );
@@ -255,7 +255,7 @@ namespace CKaikei {
 		private System.Windows.Forms.Button editButton;
 		private System.Windows.Forms.Label beginCodeLabel;
 		private System.Windows.Forms.Button showButton;
-		MaplesoftLibrary.ScrollWnd scrollWnd;
+		VallanexLibrary.ScrollWnd scrollWnd;
 		private System.Windows.Forms.Button closeButton;
 		private System.Windows.Forms.Panel topPanel;
 		private System.Windows.Forms.Panel bottomPanel;
