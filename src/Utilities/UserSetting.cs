@@ -79,7 +79,7 @@ namespace CKaikei {
         /// </summary>
         public static string UserSettingFolder {
             get {
-                string s = @"Vallanex\CKaikei";
+                string s = Path.Combine("Vallanex", "CKaikei");
                 return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), s);
             }
         }
