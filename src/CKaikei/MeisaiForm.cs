@@ -578,7 +578,7 @@ namespace CKaikei
             motochoRecList.Clear();
 
             // 繰越残高の読み取り
-            int zandak = kmkcod<2000 ? wkKamokuRec.ysngak : 0;  // 印刷残高＝繰越残高
+            int zandak = kmkcod<3000 ? wkKamokuRec.ysngak : 0;  // 印刷残高＝繰越残高
             int syukei = zandak;
             MOTOCHOREC motosum = new MOTOCHOREC();
             MOTOCHOREC wkrec;
