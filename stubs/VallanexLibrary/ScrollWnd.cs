@@ -299,8 +299,6 @@ namespace VallanexLibrary {
 				case Keys.PageDown:	row += VisibleRows;				break;
 				case Keys.Home:		row = 0;						break;
 				case Keys.End:		row = dataSize.Height - 1;		break;
-				case Keys.Left:		DataPos = new Point( dataPos.X - 1, dataPos.Y );	return;
-				case Keys.Right:	DataPos = new Point( dataPos.X + 1, dataPos.Y );	return;
 				default:			return;
 			}
 			SelectedRowIndex	= Math.Max( 0, Math.Min( row, dataSize.Height - 1 ) );
