@@ -24,12 +24,10 @@ namespace CKaikei.Tests
 
         /// <summary>Texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
-        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "ckaikei-tests");
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "ckaikei-" + Path.GetRandomFileName());
 
         static Ui()
         {
-            if (Directory.Exists(Folder))
-                Directory.Delete(Folder, true);
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Folder);
             Thread thread = new Thread(() =>
