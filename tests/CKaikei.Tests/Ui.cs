@@ -20,7 +20,7 @@ namespace CKaikei.Tests
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
         static readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
-        static Form answered;
+        static readonly HashSet<Form> answered = new HashSet<Form>();
 
         /// <summary>Texts of the message boxes answered so far.</summary>
         public static readonly List<string> Messages = new List<string>();
@@ -53,6 +53,7 @@ namespace CKaikei.Tests
                 try
                 {
                     answers.Clear();
+                    answered.Clear();
                     Messages.Clear();
                     KaikeiData.Clear();
                     MyApplication.Conditions.Initialize();
@@ -68,7 +69,11 @@ namespace CKaikei.Tests
                 }
             });
             if (!done.Wait(TimeSpan.FromSeconds(120)))
-                throw new TimeoutException("a modal window was left unanswered");
+            {
+                // UI スレッドが止まったままなので、後のテストを待たせずに終える
+                Console.Error.WriteLine("a modal window was left unanswered");
+                Environment.Exit(1);
+            }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
         }
@@ -85,9 +90,8 @@ namespace CKaikei.Tests
             if (Application.OpenForms.Count == 0 || answers.Count == 0)
                 return;
             Form form = Application.OpenForms[Application.OpenForms.Count - 1];
-            if (!form.Modal || !form.Visible || form == answered)
+            if (!form.Modal || !form.Visible || !answered.Add(form))
                 return;
-            answered = form;
             FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             if (text != null)
                 Messages.Add((string)text.GetValue(form));
