@@ -40,6 +40,7 @@ namespace CKaikei
             {
                 fileTextBox.Text = dialog.FileName;
             }
+            dialog.Dispose();
         }
 
         #region Component Designer generated code

@@ -43,6 +43,7 @@ namespace CKaikei
                 bgnkmknameTextBox.Text = KaikeiData.KamokuRecList[kmkForm.SelectedIndex].kmknam;
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
+            kmkForm.Dispose();
         }
 
         private void endkmkTextBox_Leave(object sender, EventArgs e)
@@ -63,6 +64,7 @@ namespace CKaikei
                 endkmknameTextBox.Text = KaikeiData.KamokuRecList[kmkForm.SelectedIndex].kmknam;
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
             }
+            kmkForm.Dispose();
         }
 
         #region Component Designer generated code

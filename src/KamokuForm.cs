@@ -221,6 +221,7 @@ namespace CKaikei {
 				scrollWnd.EnsureVisible( 0, scrollWnd.SelectedRowIndex );
 				scrollWnd.Invalidate();
 			}
+			dlg.Dispose();
 		}
 
 		void deleteCommand_Click( object sender, EventArgs e ) {

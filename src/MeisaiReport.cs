@@ -38,7 +38,11 @@ namespace CKaikei
          this.motochoRecList = motochoRecList;
          var dialog = new VallanexLibrary.PrintDialogEx(printDocument, documentName, PaperKind.A4, true, null);
          if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+         {
+            dialog.Dispose();
             return;
+         }
+         dialog.Dispose();
          this.PageSettings = printDocument.DefaultPageSettings;
          this.printDocument.Print(this);
       }
@@ -54,8 +58,12 @@ namespace CKaikei
          conditionWnd.AddPane(new ConditionPaneKamoku());
          var dialog = new VallanexLibrary.PrintDialogEx(printDocument, documentName, PaperKind.A4, true, conditionWnd);
          if (dialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+         {
+            dialog.Dispose();
             return;
+         }
          conditionWnd.SaveConditions();
+         dialog.Dispose();
          kamokuRecList.Clear();
          var conditions = MyApplication.Conditions;
          foreach (var kamokuRec in KaikeiData.KamokuRecList)

@@ -160,6 +160,7 @@ namespace CKaikei
                     SetKamoku(cdtcodTextBox, cdtnamTextBox, kamoku);
                 }
             }
+            subform.Dispose();
         }
 
         //--------------------------------------------------------------------

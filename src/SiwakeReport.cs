@@ -34,10 +34,14 @@ namespace CKaikei
             PrintDialogEx printDlg = new PrintDialogEx(printDocument, documentName, PaperKind.A4, true, wnd);
             //印刷ダイアログを表示する
             if (printDlg.ShowDialog() != DialogResult.OK)
+            {
+                printDlg.Dispose();
                 return;
+            }
 
             //条件を確定する
             wnd.SaveConditions();
+            printDlg.Dispose();
             //印刷条件構造体の取得
             Conditions settings = MyApplication.Conditions;
             //日付印刷範囲の取得

@@ -150,6 +150,7 @@ namespace CKaikei
                 // コードからロードに来ていてキャンセルされた場合は終了
                 this.Close();
             }
+            cdlg.Dispose();
         }
 
         private void Prg026Form_KeyPress(object sender, KeyPressEventArgs e)
@@ -190,6 +191,7 @@ namespace CKaikei
                 kmknamTextBox.Text = kamoku.kmknam;
                 this.recalcButton_Click(this, EventArgs.Empty);
             }
+            subform.Dispose();
         }
 
         private void prevButton_Click(object sender, System.EventArgs e)
@@ -263,10 +265,12 @@ namespace CKaikei
             cwnd.AddPane(new ConditionPaneExport(1));
             ConditionDialog cdlg = new ConditionDialog(this.Text+"のファイル出力", cwnd);
             if( cdlg.ShowDialog() != DialogResult.OK ) {
+                cdlg.Dispose();
                 return;
             }
             // 条件を保存するメッセージをコントロールに送る
             cwnd.SaveConditions();
+            cdlg.Dispose();
             // 作業用の条件を更新する
             Conditions conditons = MyApplication.Conditions;
 

@@ -103,8 +103,9 @@ namespace CKaikei
             ConditionWnd cwnd = new ConditionWnd(ConditionWnd.Usage.Export);
             cwnd.AddPane(new ConditionPaneExport(2));
             ConditionDialog dialog = new ConditionDialog(this.Text + "のファイル出力", cwnd);
-            if (dialog.ShowDialog() != DialogResult.OK) { return; }
+            if (dialog.ShowDialog() != DialogResult.OK) { dialog.Dispose(); return; }
             cwnd.SaveConditions();
+            dialog.Dispose();
 
             ProgressDialog progDlg = new ProgressDialog(this.Text, 0, yosanRecList.Count);
             progDlg.UpperMessage = this.Text + "をファイルに出力中です...";

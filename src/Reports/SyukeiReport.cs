@@ -30,7 +30,8 @@ namespace CKaikei {
 
             VallanexLibrary.PrintDialogEx dialog = new VallanexLibrary.PrintDialogEx(printDocument, documentName, PaperKind.A4);
 
-            if (dialog.ShowDialog() != DialogResult.OK) return;
+            if (dialog.ShowDialog() != DialogResult.OK) { dialog.Dispose(); return; }
+            dialog.Dispose();
 
             this.PageSettings = printDocument.DefaultPageSettings;
 

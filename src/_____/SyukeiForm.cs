@@ -82,6 +82,7 @@ namespace CKaikei
             {
                 this.Close();
             }
+            dialog.Dispose();
         }
 
         private void recalcButton_Click(object sender, EventArgs e)
@@ -107,9 +108,11 @@ namespace CKaikei
             ConditionDialog dialog = new ConditionDialog(this.Text + "のファイル出力", conditionWnd);
             if (dialog.ShowDialog() != DialogResult.OK)
             {
+                dialog.Dispose();
                 return;
             }
             conditionWnd.SaveConditions();
+            dialog.Dispose();
 
             ProgressDialog progDialog = new ProgressDialog(this.Text, 0, this.syukeiRecList.Count);
             progDialog.UpperMessage = this.Text + "をファイルに出力中です...";

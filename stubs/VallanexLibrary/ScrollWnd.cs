@@ -258,7 +258,7 @@ namespace VallanexLibrary {
 
 		protected override void OnMouseDown( MouseEventArgs e ) {
 			Focus();
-			if ( e.Button == MouseButtons.Left ) {
+			if ( e.Button == MouseButtons.Left || e.Button == MouseButtons.Right ) {
 				int			col		= 0, row = 0;
 				Rectangle	rect	= new Rectangle();
 				int			hitTest	= GetPointDataInfo( e.Location, ref col, ref row, ref rect );

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using VallanexLibrary;
 using Xunit;
@@ -93,6 +94,27 @@ namespace CKaikei.Tests
                 Command(form, "duplicateCommand", Ui.Then(Ui.Click("登録"), "閉じる"));
                 Assert.Equal("abcc", Order());
                 Assert.Equal(300, KaikeiData.SiwakeRecList[3].kingak);
+            });
+        }
+
+        [Fact]
+        public void RightClickSelectsTheRowThatTheMenuActsOn()
+        {
+            Ui.Run(() =>
+            {
+                SiwakeForm form = Open("2020/04/10", "2020/05/20");
+                ScrollWnd list = Ui.Find<ScrollWnd>(form, "scrollWnd");
+                list.SelectedRowIndex = 0;
+                Action<int> rightClick = y =>
+                {
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Right, 1, list.NameWidth + 5, list.HeaderHeight + y, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseClick" })
+                        typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { click });
+                };
+                rightClick(list.DataUnitHeight * 3 / 2);
+                rightClick(list.DataUnitHeight * 5 / 2);     // 最後の行の下では選択は変わらない
+                Command(form, "deleteCommand", Ui.Click("Yes"));
+                Assert.Equal("a", Order());
             });
         }
 

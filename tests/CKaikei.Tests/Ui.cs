@@ -65,6 +65,11 @@ namespace CKaikei.Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         form.Dispose();
+                    // 破棄されないダイアログが持つウィンドウ(メッセージなど)は、ファイナライザでそのダイアログを
+                    // 描き直してプロセスを終わらせる(テストホストはファイナライザの例外を無視するので、その前で見る)
+                    Form owner = answered.Select(f => f.Owner).FirstOrDefault(o => o != null && !o.IsDisposed);
+                    if (owner != null && error == null)
+                        error = new InvalidOperationException(owner.GetType().Name + " was closed and never disposed");
                     done.Set();
                 }
             });

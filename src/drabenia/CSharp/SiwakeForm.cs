@@ -265,6 +265,7 @@ namespace CKaikei {
 			dlg.EditMode		= ( sender == modifyCommand ? 1 : ( sender == duplicateCommand ? 2 : 0 ) );
 			dlg.SiwakeForm		= this;
 			dlg.ShowDialog();
+			dlg.Dispose();
 		}
 
 		void deleteCommand_Click( object sender, EventArgs e ) {
