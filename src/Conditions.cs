@@ -64,7 +64,10 @@ namespace CKaikei
 
         public Conditions Clone()
         {
-            Conditions c = new Conditions();
+            Conditions c = (Conditions)this.MemberwiseClone();
+            c.bgnday = new DateTime[8];
+            c.endday = new DateTime[8];
+            c.hizuke = new DateTime[8];
             for (int i = 0; i < 8; i++)
             {
                 c.bgnday[i] = this.bgnday[i];

@@ -153,7 +153,7 @@ namespace CKaikei
             KamokuForm subform = new KamokuForm(true);
             if( subform.ShowDialog() == DialogResult.OK ) {
                 KAMOKUREC kamoku = KaikeiData.KamokuRecList[subform.SelectedIndex];
-                if( sender == dbtcodButton ) {
+                if( sender == dbtcodButton || sender == dbtcodTextBox ) {
                     SetKamoku(dbtcodTextBox, dbtnamTextBox, kamoku);
                 }
                 else {

@@ -397,7 +397,7 @@ namespace CKaikei
                 }
 
                 progDlg.Value += 1;
-                if (progDlg.CancelButtonClicked) { progDlg.Close(); return; }
+                if (progDlg.CancelButtonClicked) { yosanRecList.Clear(); break; }
             }
 
             // 明細行の増減額と大分類合計行の集計

@@ -32,6 +32,8 @@ namespace CKaikei {
             get { return text; }
             set {
                 text = value;
+                OnTextChanged(EventArgs.Empty);
+                Invalidate();
             }
         }
 

@@ -373,8 +373,8 @@ namespace CKaikei
                 progDialog.Value += 1;
                 if (progDialog.CancelButtonClicked)
                 {
-                    progDialog.Close();
-                    return;
+                    this.syukeiRecList.Clear();
+                    break;
                 }
             }
             // 小計レコードの追加

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -59,6 +60,21 @@ namespace CKaikei.Tests
                 Assert.Equal("0:1010:12000/0/12000 99:0:12000/0/12000", Ledger(4010));
                 Assert.Equal("", Ledger(3020));
             });
+        }
+
+        [Fact]
+        public void ConditionsAreCopiedWhole()
+        {
+            Conditions c = new Conditions { bgnbmn = 1, endbmn = 2, bgnkmk = 1010, endkmk = 2010, tkyodr = 3, bgntky = 4, endtky = 5,
+                bgndno = 6, enddno = 7, bgntsh = "a", endtsh = "b", paswrd = "p", copy = 2 };
+            c.bgnday[4] = new DateTime(2020, 4, 1);
+            Conditions d = c.Clone();
+            d.bgnday[4] = DateTime.MinValue;
+
+            Assert.Equal(new object[] { (byte)1, (byte)2, 1010, 2010, 3, (short)4, (short)5, 6, 7, "a", "b", "p", 2 },
+                new object[] { d.bgnbmn, d.endbmn, d.bgnkmk, d.endkmk, d.tkyodr, d.bgntky, d.endtky, d.bgndno, d.enddno, d.bgntsh, d.endtsh, d.paswrd, d.copy });
+            // 日付は写しだけが変わる
+            Assert.Equal(new DateTime(2020, 4, 1), c.bgnday[4]);
         }
     }
 }

@@ -48,6 +48,24 @@ namespace CKaikei.Tests
                 Assert.Equal(0, Job.Pages(print, Job.Period("2019/04/01", "2019/04/30")));
             });
         }
+
+        [Fact]
+        public void ThreeDLabelRedrawsANewText()
+        {
+            Ui.Run(() =>
+            {
+                Form form = new Form();
+                ThreeDLabel label = new ThreeDLabel();
+                form.Controls.Add(label);
+                form.Show();
+                string seen = "";
+                label.Invalidated += (s, e) => seen += "描";
+                label.TextChanged += (s, e) => seen += "変";
+                label.Text = "区切り文字";
+                Assert.Contains("描", seen);
+                Assert.Contains("変", seen);
+            });
+        }
     }
 
     /// <summary>The data and the answers the tests of the jobs share.</summary>
@@ -113,6 +131,13 @@ namespace CKaikei.Tests
             });
             print();
             return preview.GetPreviewPageInfo().Length;
+        }
+
+        /// <summary>Runs the action and presses 中止 of its progress dialog as soon as the dialog shows.</summary>
+        public static void Cancel(Control form, Action action)
+        {
+            form.BeginInvoke((Action)(() => Ui.Click("中止")(Application.OpenForms.OfType<VallanexLibrary.ProgressDialog>().Single())));
+            action();
         }
 
         /// <summary>Writes a file through the ファイル button with a header line; returns its lines read as Shift_JIS.</summary>

@@ -68,6 +68,24 @@ namespace CKaikei.Tests
         }
 
         [Fact]
+        public void DoubleClickOnTheDebitCodeChoosesTheDebitAccount()
+        {
+            Ui.Run(() =>
+            {
+                SiwakeForm form = Open();
+                string names = "";
+                Command(form, "addNewCommand", Ui.Then(f =>
+                {
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(Ui.Find<Control>(f, "dbtcodTextBox"), new object[] { EventArgs.Empty });
+                    names = Ui.Find<Control>(f, "dbtnamTextBox").Text + "/" + Ui.Find<Control>(f, "cdtnamTextBox").Text;
+                }, "閉じる"), Ui.Then(k => Ui.Find<ScrollWnd>(k, "scrollWnd").SelectedRowIndex = 1, "選択"));
+
+                Assert.Equal("消耗品費/", names);
+            });
+        }
+
+        [Fact]
         public void ChangeWalksAndCopyAddsAnEntry()
         {
             Ui.Run(() =>

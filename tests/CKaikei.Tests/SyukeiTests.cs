@@ -30,6 +30,11 @@ namespace CKaikei.Tests
                 Assert.Equal(11, lines.Length);
 
                 Assert.Equal(1, Job.Pages(Ui.Find<Button>(form, "printButton").PerformClick));
+
+                // 集計を中止すると、集計途中の行を残さない
+                Job.Cancel(form, Ui.Find<Button>(form, "recalcButton").PerformClick);
+                Assert.Empty(Ui.Field<List<SyukeiForm.SYUKEIREC>>(form, "syukeiRecList"));
+                Assert.Equal(0, Ui.Find<VallanexLibrary.ScrollWnd>(form, "scrollWnd").DataSize.Height);
             });
         }
     }
