@@ -57,7 +57,7 @@ namespace CKaikei
             this.spanLabel = new System.Windows.Forms.Label();
             this.beginDatePicker = new System.Windows.Forms.DateTimePicker();
             this.endDatePicker = new System.Windows.Forms.DateTimePicker();
-            this.fromLabe = new System.Windows.Forms.Label();
+            this.fromLabel = new System.Windows.Forms.Label();
             this.toLabel = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -351,14 +351,14 @@ namespace CKaikei
             this.endDatePicker.Size = new System.Drawing.Size(128, 22);
             this.endDatePicker.TabIndex = 6;
             // 
-            // fromLabe
+            // fromLabel
             // 
-            this.fromLabe.AutoSize = true;
-            this.fromLabe.Location = new System.Drawing.Point(82, 51);
-            this.fromLabe.Name = "fromLabe";
-            this.fromLabe.Size = new System.Drawing.Size(22, 15);
-            this.fromLabe.TabIndex = 3;
-            this.fromLabe.Text = "自";
+            this.fromLabel.AutoSize = true;
+            this.fromLabel.Location = new System.Drawing.Point(82, 51);
+            this.fromLabel.Name = "fromLabel";
+            this.fromLabel.Size = new System.Drawing.Size(22, 15);
+            this.fromLabel.TabIndex = 3;
+            this.fromLabel.Text = "自";
             // 
             // toLabel
             // 
@@ -375,7 +375,7 @@ namespace CKaikei
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(413, 137);
             this.Controls.Add(this.toLabel);
-            this.Controls.Add(this.fromLabe);
+            this.Controls.Add(this.fromLabel);
             this.Controls.Add(this.endDatePicker);
             this.Controls.Add(this.beginDatePicker);
             this.Controls.Add(this.spanLabel);
@@ -393,7 +393,7 @@ namespace CKaikei
             this.ShowInTaskbar = false;
             this.Text = "基本設定";
             this.Load += new System.EventHandler(this.DataPropertyDialog_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SystemSettingDialog_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DataPropertyDialog_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -430,7 +430,7 @@ namespace CKaikei
         private System.Windows.Forms.Label spanLabel;
         private System.Windows.Forms.DateTimePicker beginDatePicker;
         private System.Windows.Forms.DateTimePicker endDatePicker;
-        private System.Windows.Forms.Label fromLabe;
+        private System.Windows.Forms.Label fromLabel;
         private System.Windows.Forms.Label toLabel;
     }
 }

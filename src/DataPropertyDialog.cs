@@ -17,7 +17,7 @@ namespace CKaikei
             endDatePicker.Value = KaikeiData.EndDate;
         }
 
-        private void SystemSettingDialog_KeyDown(object sender, KeyEventArgs e)
+        private void DataPropertyDialog_KeyDown(object sender, KeyEventArgs e)
         {
             //Enter キーによる移動
             if (e.KeyCode == Keys.Return)

@@ -57,7 +57,7 @@ namespace CKaikei
          return this.MemberwiseClone();
       }
 
-      public bool Eqauls(SIWAKEREC rhs)
+      public bool Equals(SIWAKEREC rhs)
       {
          if (this.hizuke == rhs.hizuke
             && this.dbtcod == rhs.dbtcod

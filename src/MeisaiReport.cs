@@ -84,7 +84,7 @@ namespace CKaikei
                var motochoRecList = new List<MOTOCHOREC>();
                for (int ndx = 0; ndx < kamokuRecList.Count; ++ndx)
                {
-                  if (!this.meisaiForm.CreateSyukeiRecList(kamokuRecList[ndx].kmkcod, this.motochoRecList, false))
+                  if (!this.meisaiForm.CreateMotochoRecList(kamokuRecList[ndx].kmkcod, this.motochoRecList, false))
                      return;
                   if (this.motochoRecList.Count > 0)
                   {
@@ -257,7 +257,7 @@ namespace CKaikei
             if (kamokuIndex >= kamokuRecList.Count)
                return false;
             currentKamokuRec = kamokuRecList[kamokuIndex];
-            if (!meisaiForm.CreateSyukeiRecList(currentKamokuRec.kmkcod, motochoRecList, false))
+            if (!meisaiForm.CreateMotochoRecList(currentKamokuRec.kmkcod, motochoRecList, false))
                return false;
          } while (motochoRecList.Count <= 0);
          return true;

@@ -215,7 +215,7 @@ namespace CKaikei
         private void moveButton_Click(object sender, EventArgs e)
         {
             // 未登録の変更があれば登録するかを確認する
-            if( !GetRecord().Eqauls(loadedRec) ) {
+            if( !GetRecord().Equals(loadedRec) ) {
                 DialogResult result = ApplicationMessage.ConfirmExecution(
                     "この取引の変更は登録されていません。登録しますか？", MessageBoxButtons.YesNoCancel);
                 if( result == DialogResult.Cancel || ( result == DialogResult.Yes && !Regist() ) ) {

@@ -15,7 +15,7 @@ namespace CKaikei {
 			this.components				= new System.ComponentModel.Container();
 			this.printButton			= new System.Windows.Forms.Button();
 			this.editButton				= new System.Windows.Forms.Button();
-			this.beginCodeLabel			= new System.Windows.Forms.Label();
+			this.beginDateLabel			= new System.Windows.Forms.Label();
 			this.showButton				= new System.Windows.Forms.Button();
 			this.scrollWnd				= new VallanexLibrary.ScrollWnd();
 			this.closeButton			= new System.Windows.Forms.Button();
@@ -57,17 +57,17 @@ namespace CKaikei {
 			this.editButton.UseVisualStyleBackColor = true;
 			this.editButton.Click += new System.EventHandler( this.editButton_Click );
 			//
-			// beginCodeLabel
+			// beginDateLabel
 			//
-			this.beginCodeLabel.Anchor		= System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			this.beginCodeLabel.AutoSize	= true;
-			this.beginCodeLabel.Font		= new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) 128 ) );
-			this.beginCodeLabel.Location	= new System.Drawing.Point( 440, 8 );
-			this.beginCodeLabel.Margin		= new System.Windows.Forms.Padding( 5, 0, 5, 0 );
-			this.beginCodeLabel.Name		= "beginCodeLabel";
-			this.beginCodeLabel.Size		= new System.Drawing.Size( 67, 15 );
-			this.beginCodeLabel.TabIndex	= 0;
-			this.beginCodeLabel.Text		= "表示開始";
+			this.beginDateLabel.Anchor		= System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			this.beginDateLabel.AutoSize	= true;
+			this.beginDateLabel.Font		= new System.Drawing.Font( "MS UI Gothic", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ( (byte) 128 ) );
+			this.beginDateLabel.Location	= new System.Drawing.Point( 440, 8 );
+			this.beginDateLabel.Margin		= new System.Windows.Forms.Padding( 5, 0, 5, 0 );
+			this.beginDateLabel.Name		= "beginDateLabel";
+			this.beginDateLabel.Size		= new System.Drawing.Size( 67, 15 );
+			this.beginDateLabel.TabIndex	= 0;
+			this.beginDateLabel.Text		= "表示開始";
 			//
 			// showButton
 			//
@@ -125,7 +125,7 @@ namespace CKaikei {
 			//
 			this.topPanel.Controls.Add( this.beginDateTimePicker );
 			this.topPanel.Controls.Add( this.showButton );
-			this.topPanel.Controls.Add( this.beginCodeLabel );
+			this.topPanel.Controls.Add( this.beginDateLabel );
 			this.topPanel.Dock			= System.Windows.Forms.DockStyle.Top;
 			this.topPanel.Location		= new System.Drawing.Point( 0, 0 );
 			this.topPanel.Margin		= new System.Windows.Forms.Padding( 5 );
@@ -253,7 +253,7 @@ namespace CKaikei {
 
 		private System.Windows.Forms.Button printButton;
 		private System.Windows.Forms.Button editButton;
-		private System.Windows.Forms.Label beginCodeLabel;
+		private System.Windows.Forms.Label beginDateLabel;
 		private System.Windows.Forms.Button showButton;
 		VallanexLibrary.ScrollWnd scrollWnd;
 		private System.Windows.Forms.Button closeButton;

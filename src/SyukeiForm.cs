@@ -60,7 +60,7 @@ namespace CKaikei
             this.scrollWnd.DataSize = new Size((scrollWndField.DataWidth - 1) / this.scrollWnd.DataUnitWidth + 1, 0);
         }
 
-        private void Prg023Form_Shown(object sender, EventArgs e)
+        private void SyukeiForm_Shown(object sender, EventArgs e)
         {
             conditionButton_Click(this, null);
         }
@@ -576,7 +576,7 @@ namespace CKaikei
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "SyukeiForm";
             this.Text = "科目別集計";
-            this.Shown += new System.EventHandler(this.Prg023Form_Shown);
+            this.Shown += new System.EventHandler(this.SyukeiForm_Shown);
             this.topPanel.ResumeLayout(false);
             this.topPanel.PerformLayout();
             this.bottomPanel.ResumeLayout(false);

@@ -120,7 +120,7 @@ namespace CKaikei
         // 画面表示とアクセス制御
         //--------------------------------------------------------------------
 
-        private void Prg026Form_Shown(object sender, System.EventArgs e)
+        private void MeisaiForm_Shown(object sender, System.EventArgs e)
         {
             conditionButton_Click(this, null);
         }
@@ -153,7 +153,7 @@ namespace CKaikei
             cdlg.Dispose();
         }
 
-        private void Prg026Form_KeyPress(object sender, KeyPressEventArgs e)
+        private void MeisaiForm_KeyPress(object sender, KeyPressEventArgs e)
         {
             if( e.KeyChar == '\r' && this.kmkcodTextBox.Focused ) {
                 this.SelectNextControl(this.ActiveControl, true, true, true, true);
@@ -235,7 +235,7 @@ namespace CKaikei
                 return;
             }
             syukeiNow = true;
-            CreateSyukeiRecList((int)kmkcodTextBox.Value, this.motochoRecList, true);
+            CreateMotochoRecList((int)kmkcodTextBox.Value, this.motochoRecList, true);
             syukeiNow = false;
             kikanTotal = null;
             if( motochoRecList.Count>0 && motochoRecList[motochoRecList.Count-1].meikbn==99 ) {
@@ -287,7 +287,7 @@ namespace CKaikei
                 }
 
                 // 科目別明細リストを作成する
-                if( !CreateSyukeiRecList(kmk.kmkcod, wklist, false) ) {
+                if( !CreateMotochoRecList(kmk.kmkcod, wklist, false) ) {
                     return;
                 }
 
@@ -573,7 +573,7 @@ namespace CKaikei
         /// <summary>
         /// 科目別明細のリストを作成する
         /// </summary>
-        public bool CreateSyukeiRecList(
+        public bool CreateMotochoRecList(
                 int kmkcod,
                 List<MOTOCHOREC> motochoRecList, bool showProgress) {
 
@@ -942,8 +942,8 @@ namespace CKaikei
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "MeisaiForm";
             this.Text = "科目別明細";
-            this.Shown += new System.EventHandler(this.Prg026Form_Shown);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Prg026Form_KeyPress);
+            this.Shown += new System.EventHandler(this.MeisaiForm_Shown);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.MeisaiForm_KeyPress);
             this.topPanel.ResumeLayout(false);
             this.topPanel.PerformLayout();
             this.bottomPanel.ResumeLayout(false);

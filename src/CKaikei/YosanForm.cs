@@ -42,10 +42,10 @@ namespace CKaikei
 
             // まずスクロールウインドウの初期化
             Graphics g = scrollWnd.CreateGraphics();
-            int zenkakuWidth, hankakuHeight;
-            zenkakuWidth = (int)g.MeasureString("MM", drawFont).Width - (int)g.MeasureString("M", drawFont).Width;
+            int hankakuWidth, hankakuHeight;
+            hankakuWidth = (int)g.MeasureString("MM", drawFont).Width - (int)g.MeasureString("M", drawFont).Width;
             hankakuHeight = (int)g.MeasureString("M", drawFont).Height * 14 / 10 + 1;
-            scrollWndField = new ScrollWndField(zenkakuWidth, hankakuHeight);
+            scrollWndField = new ScrollWndField(hankakuWidth, hankakuHeight);
             scrollWndField.AddNameTitleField("H", 0, 0, 7, 1, 0.5, 0, 0.5, 0, "コード", true);
             scrollWndField.AddNameTitleField("H", 0, 0, 27, 1, 0.5, 0, 0.5, 0, "科目名", true);
             scrollWndField.AddDataTitleField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "予算額", true);
@@ -62,7 +62,7 @@ namespace CKaikei
 
             scrollWnd.HeaderHeight = hankakuHeight;
             scrollWnd.NameWidth = scrollWndField.NameWidth;
-            scrollWnd.DataUnitWidth = zenkakuWidth;
+            scrollWnd.DataUnitWidth = hankakuWidth;
             scrollWnd.DataUnitHeight = hankakuHeight;
             scrollWnd.DataSize = new Size((scrollWndField.DataWidth - 1)
                 / scrollWnd.DataUnitWidth + 1, 0);
@@ -70,7 +70,7 @@ namespace CKaikei
 
 
         // フォームのＳｈｏｗｎイベント処理メソッド
-        private void Prg023Form_Shown(object sender, EventArgs e)
+        private void YosanForm_Shown(object sender, EventArgs e)
         {
             conditionLabel.Text = string.Format("期間:自{0}～至{1}",
                 MyApplication.GetDateString(KaikeiData.BeginDate, null),
@@ -401,23 +401,23 @@ namespace CKaikei
             }
 
             // 明細行の増減額と大分類合計行の集計
-            for (int r1 = 0; r1 < yosanRecList.Count; r1++)
+            for (int r = 0; r < yosanRecList.Count; r++)
             {
-                SYUKEIREC yosanRec1 = new SYUKEIREC();
-                yosanRec1.recdid = 99;
-                yosanRec1.kmkcod = yosanRecList[r1].kmkcod / 1000 * 1000 + 999;
+                SYUKEIREC sumRec = new SYUKEIREC();
+                sumRec.recdid = 99;
+                sumRec.kmkcod = yosanRecList[r].kmkcod / 1000 * 1000 + 999;
 
-                for (; r1 < yosanRecList.Count; r1++)
+                for (; r < yosanRecList.Count; r++)
                 {
-                    SYUKEIREC yosanRec2 = yosanRecList[r1];
-                    if (yosanRec2.kmkcod > yosanRec1.kmkcod) { break; }
-                    yosanRec2.zougen = yosanRec2.ksngak - yosanRec2.ysngak;
-                    yosanRec1.ysngak += yosanRec2.ysngak;
-                    yosanRec1.ksngak += yosanRec2.ksngak;
-                    yosanRec1.zougen += yosanRec2.zougen;
+                    SYUKEIREC yosanRec = yosanRecList[r];
+                    if (yosanRec.kmkcod > sumRec.kmkcod) { break; }
+                    yosanRec.zougen = yosanRec.ksngak - yosanRec.ysngak;
+                    sumRec.ysngak += yosanRec.ysngak;
+                    sumRec.ksngak += yosanRec.ksngak;
+                    sumRec.zougen += yosanRec.zougen;
                 }
 
-                yosanRecList.Insert(r1, yosanRec1);
+                yosanRecList.Insert(r, sumRec);
             }
 
             progDlg.Close();
@@ -569,7 +569,7 @@ namespace CKaikei
             this.Margin = new Padding(4);
             this.Name = "YosanForm";
             this.Text = "予算管理";
-            this.Shown += new EventHandler(this.Prg023Form_Shown);
+            this.Shown += new EventHandler(this.YosanForm_Shown);
             this.topPanel.ResumeLayout(false);
             this.topPanel.PerformLayout();
             this.bottomPanel.ResumeLayout(false);

@@ -48,7 +48,7 @@ namespace CKaikei.Tests
                 List<MOTOCHOREC> rows = new List<MOTOCHOREC>();
                 string Ledger(int kmkcod)
                 {
-                    Assert.True(form.CreateSyukeiRecList(kmkcod, rows, false));
+                    Assert.True(form.CreateMotochoRecList(kmkcod, rows, false));
                     return Rows(rows);
                 }
 
