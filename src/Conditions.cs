@@ -18,7 +18,7 @@ namespace CKaikei
 
         public DateTime[] bgnday = new DateTime[8];
         public DateTime[] endday = new DateTime[8];
-        public DateTime[] hizuke = new System.DateTime[8];
+        public DateTime[] hizuke = new DateTime[8];
 
         public string paswrd = "";  // パスワード
 

@@ -39,8 +39,7 @@ namespace CKaikei
             //団体名
             KaikeiData.CircleName = circleNameTextBox.Text;
             //事業年度
-            DateTime dateTime = beginDatePicker.Value;
-            KaikeiData.BeginDate = dateTime.Date;
+            KaikeiData.BeginDate = beginDatePicker.Value.Date;
             KaikeiData.EndDate = endDatePicker.Value.Date;
             //更新フラグを ON にする
             KaikeiData.Modified = true;

@@ -206,9 +206,7 @@ namespace CKaikei {
 				for ( int nx = 0; nx < scrollWndField.NameFields.Count; nx++ ) {
 					ScrollWndField.FIELDINFO	fi		= scrollWndField.NameFields[ nx ];
 					Rectangle			frameRect	= fi.FrameRect;
-					Rectangle			textRect	= fi.TextRect;
 					frameRect.Y					+= y;
-					textRect.Y					+= y;
 					scrollWnd.DrawFrame( e.Graphics, frameRect, MyApplication.TitleBackBrush, null, DrawFrameStyle.None );
 				}
 				y	+= e.DrawRect.Height;

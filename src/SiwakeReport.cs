@@ -47,11 +47,11 @@ namespace CKaikei
             //日付印刷範囲の取得
             beginIndex = KaikeiData.SiwakeRecList.FindIndex(delegate(SIWAKEREC x)
             {
-                return x.hizuke >= settings.bgnday[(int)SIWAKEREC.FIELD_INDEX.HIZUKE];
+                return x.hizuke >= settings.bgnday[SIWAKEREC.FIELD_INDEX.HIZUKE];
             });
             endIndex = KaikeiData.SiwakeRecList.FindIndex(delegate(SIWAKEREC x)
             {
-                return x.hizuke > settings.endday[(int)SIWAKEREC.FIELD_INDEX.HIZUKE];
+                return x.hizuke > settings.endday[SIWAKEREC.FIELD_INDEX.HIZUKE];
             });
             if (endIndex == -1)
             {

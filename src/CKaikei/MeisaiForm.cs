@@ -168,7 +168,6 @@ namespace CKaikei
                 return;
             }
             // 新しい科目の名前を表示する
-            KAMOKUREC kamoku = new KAMOKUREC();
             if( kmkcodTextBox.Value != 0 && MyApplication.GetKamokuRecord((int)kmkcodTextBox.Value).kmkcod==0 ) {
                 ApplicationMessage.ShowErrorMessage("この科目コードは登録されていません");
                 kmkcodTextBox.Focus();
@@ -422,9 +421,7 @@ namespace CKaikei
                     var field = scrollWndField.NameFields[j];
                     if( field.Visible ) {
                         Rectangle rc1 = field.FrameRect;
-                        Rectangle rc2 = field.TextRect;
                         rc1.Y += rowoffs;
-                        rc2.Y += rowoffs;
                         scrollWnd.DrawFrame(e.Graphics, rc1, backbrush, null, 0);
                     }
                 }
@@ -436,7 +433,7 @@ namespace CKaikei
         {
             int rowoffs = e.DrawRect.Y;
             for( int i=e.DrawRange.Top; i<e.DrawRange.Bottom; ++i ) {
-                MOTOCHOREC rec = i<motochoRecList.Count-1 ? motochoRecList[i] as MOTOCHOREC : null;
+                MOTOCHOREC rec = i<motochoRecList.Count-1 ? motochoRecList[i] : null;
                 Brush hbrush = i==scrollWnd.SelectedRowIndex ? MyApplication.CursorBackBrush :
                     (rec==null || rec.meikbn<98) ? MyApplication.DataBackBrush :
                     MyApplication.DataTotalBackBrush;

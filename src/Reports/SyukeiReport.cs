@@ -53,7 +53,7 @@ namespace CKaikei {
         /// </summary>
         /// <param name="e">印刷イベントパラメータ</param>
         public override void BeginPrint(PrintEventArgs e) {
-            SetPrintUnitSize(0.066666666666666666666666666666667, 0.16666666666666666666666666666667);
+            SetPrintUnitSize(1.0 / 15, 1.0 / 6);
 
             maxDetailLines = printUnitSize.Height - 4;
         }
@@ -67,12 +67,12 @@ namespace CKaikei {
             SetGraphics(e.Graphics);
 
             VallanexLibrary.PrintFields fields = new VallanexLibrary.PrintFields();
-            fields.AddField("H", 0, 0, 7, 1, 0.5, 0D, 0.5, 0D, "コード", true);
-            fields.AddField("H", 0, 0, 27, 1, 0.5, 0D, 0.5, 0D, "科目名", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "繰越額", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "借方金額", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "貸方金額", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "残高", true);
+            fields.AddField("H", 0, 0, 7, 1, 0.5, 0, 0.5, 0, "コード", true);
+            fields.AddField("H", 0, 0, 27, 1, 0.5, 0, 0.5, 0, "科目名", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "繰越額", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "借方金額", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "貸方金額", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "残高", true);
             fields.RecalcLayout();
             float w = fields.TotalWidth;
 

@@ -48,7 +48,7 @@ namespace CKaikei {
         /// </summary>
         /// <param name="e">印刷イベントパラメータ</param>
         public override void BeginPrint(PrintEventArgs e) {
-            SetPrintUnitSize(0.066666666666666666666666666666667, 0.16666666666666666666666666666667);
+            SetPrintUnitSize(1.0 / 15, 1.0 / 6);
 
             maxDetailLines = printUnitSize.Height - 4;
         }
@@ -62,11 +62,11 @@ namespace CKaikei {
             SetGraphics(e.Graphics);
 
             VallanexLibrary.PrintFields fields = new VallanexLibrary.PrintFields();
-            fields.AddField("H", 0, 0, 7, 1, 0.5, 0D, 0.5, 0D, "コード", true);
-            fields.AddField("H", 0, 0, 27, 1, 0.5, 0D, 0.5, 0D, "科目名", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "予算額", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "決算額", true);
-            fields.AddField("H", 0, 0, 15, 1, 0.5, 0D, 0.5, 0D, "増減額", true);
+            fields.AddField("H", 0, 0, 7, 1, 0.5, 0, 0.5, 0, "コード", true);
+            fields.AddField("H", 0, 0, 27, 1, 0.5, 0, 0.5, 0, "科目名", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "予算額", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "決算額", true);
+            fields.AddField("H", 0, 0, 15, 1, 0.5, 0, 0.5, 0, "増減額", true);
             fields.RecalcLayout();
             float w = fields.TotalWidth;
 

@@ -156,7 +156,7 @@ namespace CKaikei {
                         RectangleF rtLeft = new RectangleF(0, rt.Top, linewd, rt.Height);
 
                         for (int iChar = 1; iChar < s.Length - 1; iChar++) {
-                            rtLeft.X = (float)rt.Left + (szFirstChar.Width / 2) + iChar * wdCenter / (s.Length - 1) - linewd / 2;
+                            rtLeft.X = rt.Left + (szFirstChar.Width / 2) + iChar * wdCenter / (s.Length - 1) - linewd / 2;
                             g.DrawString(s.Substring(iChar, 1), Font, brush, rtLeft, format);
                         }
                     }
