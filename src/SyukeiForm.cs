@@ -68,13 +68,13 @@ namespace CKaikei
         private void conditionButton_Click(object sender, EventArgs e)
         {
             ConditionWnd conditionWnd = new ConditionWnd(ConditionWnd.Usage.Display);
-            conditionWnd.AddPane(new ConditionPaneKikan(4));
+            conditionWnd.AddPane(new ConditionPaneKikan(SIWAKEREC.FIELD_INDEX.HIZUKE));
             ConditionDialog dialog = new ConditionDialog("科目別集計の条件設定", conditionWnd);
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 conditionWnd.SaveConditions();
-                this.bgnday = MyApplication.Conditions.bgnday[4];
-                this.endday = MyApplication.Conditions.endday[4];
+                this.bgnday = MyApplication.Conditions.bgnday[SIWAKEREC.FIELD_INDEX.HIZUKE];
+                this.endday = MyApplication.Conditions.endday[SIWAKEREC.FIELD_INDEX.HIZUKE];
                 this.conditionLabel.Text = "期間:自" + MyApplication.GetDateString(this.bgnday, null) + "～至" + MyApplication.GetDateString(this.endday, null);
                 CreateSyukeiRecList();
             }

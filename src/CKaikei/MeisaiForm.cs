@@ -128,7 +128,7 @@ namespace CKaikei
         private void conditionButton_Click(object sender, System.EventArgs e)
         {
             ConditionWnd cwnd = new ConditionWnd(ConditionWnd.Usage.Display);
-            cwnd.AddPane(new ConditionPaneKikan(4));
+            cwnd.AddPane(new ConditionPaneKikan(SIWAKEREC.FIELD_INDEX.HIZUKE));
 
             ConditionDialog cdlg = new ConditionDialog(this.Text+"の条件設定", cwnd);
             // 条件を画面から読み込んでダイアログに表示する
@@ -138,8 +138,8 @@ namespace CKaikei
                 cwnd.SaveConditions();
                 // 作業用の条件を更新する
                 this.conditions = MyApplication.Conditions.Clone();
-                this.bgnday = conditions.bgnday[4];
-                this.endday = conditions.endday[4];
+                this.bgnday = conditions.bgnday[SIWAKEREC.FIELD_INDEX.HIZUKE];
+                this.endday = conditions.endday[SIWAKEREC.FIELD_INDEX.HIZUKE];
                 this.conditionLabel.Text =
                     string.Format("期間:自{0}～至{1}",
                         MyApplication.GetDateString(bgnday, null),
