@@ -23,6 +23,7 @@ namespace CKaikei {
 			SizeF			sizeM		= g.MeasureString( "M", drawFont );
 			int				unitWidth	= (int)sizeMM.Width - (int)sizeM.Width;
 			int				unitHeight	= (int)sizeM.Height * 14 / 10 + 1;
+			g.Dispose();
 			scrollWndField				= new ScrollWndField( unitWidth, unitHeight );
 			scrollWndField.AddNameTitleField	( "H",  0, 0,  1, 1, 0.5, 0.0, 0.5, 0.0, "",				true );
 			scrollWndField.AddDataTitleField	( "H",  0, 0,  7, 1, 0.5, 0.0, 0.5, 0.0, "コード",			true );

@@ -6,6 +6,9 @@ namespace CKaikei {
 			if ( disposing && ( components != null ) ) {
 				components.Dispose();
 			}
+			if ( disposing ) {
+				drawFont.Dispose();
+			}
 			base.Dispose( disposing );
 		}
 

@@ -29,6 +29,7 @@ namespace CKaikei
             SizeF sizeF = graphics.MeasureString("MM", drawFont);
             dataUnitWidth = (int)sizeF.Width - (int)graphics.MeasureString("M", drawFont).Width;
             dataUnitHeight = (int)graphics.MeasureString("M", drawFont).Height * 14 / 10 + 1;
+            graphics.Dispose();
 
             this.scrollWndField = new ScrollWndField(dataUnitWidth, dataUnitHeight);
 
@@ -164,7 +165,9 @@ namespace CKaikei
             }
             catch (Exception ex)
             {
+                progDialog.Close();
                 ApplicationMessage.ShowErrorMessage(ex.Message);
+                return;
             }
 
             progDialog.LowerMessage = string.Format(this.Text + "をファイルに {0} 件出力しました", this.syukeiRecList.Count);
@@ -431,6 +434,10 @@ namespace CKaikei
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                drawFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -69,6 +69,7 @@ namespace CKaikei
             SizeF size = g.MeasureString("MM", this.drawFont);
             dw = (int)size.Width - (int)g.MeasureString("M", this.drawFont).Width;
             dh = (int)g.MeasureString("M", drawFont).Height * 14/10 + 1;
+            g.Dispose();
             scrollWndField = new ScrollWndField(dw, dh );
             // 項目表示欄を作成
             scrollWndField.AddNameTitleField("H",  0, 0,  1, 1, 0,   0, 0,   0, "",     true);
@@ -338,7 +339,9 @@ namespace CKaikei
                 }
             }
             catch( Exception ex ) {
+                pdlg.Close();
                 ApplicationMessage.ShowErrorMessage(ex.Message);
+                return;
             }
 
             pdlg.LowerMessage = string.Format(this.Text+"をファイルに {0} 件出力しました", outlist.Count);
@@ -666,6 +669,9 @@ namespace CKaikei
         {
             if( disposing && components != null ) {
                 components.Dispose();
+            }
+            if( disposing ) {
+                drawFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -45,6 +45,7 @@ namespace CKaikei
             int hankakuWidth, hankakuHeight;
             hankakuWidth = (int)g.MeasureString("MM", drawFont).Width - (int)g.MeasureString("M", drawFont).Width;
             hankakuHeight = (int)g.MeasureString("M", drawFont).Height * 14 / 10 + 1;
+            g.Dispose();
             scrollWndField = new ScrollWndField(hankakuWidth, hankakuHeight);
             scrollWndField.AddNameTitleField("H", 0, 0, 7, 1, 0.5, 0, 0.5, 0, "コード", true);
             scrollWndField.AddNameTitleField("H", 0, 0, 27, 1, 0.5, 0, 0.5, 0, "科目名", true);
@@ -158,7 +159,9 @@ namespace CKaikei
             }
             catch (Exception ex)
             {
+                progDlg.Close();
                 ApplicationMessage.ShowErrorMessage(ex.Message);
+                return;
             }
 
             progDlg.LowerMessage
@@ -436,6 +439,10 @@ namespace CKaikei
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                drawFont.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -164,6 +164,8 @@ namespace CKaikei {
                     format.Alignment = StringAlignment.Far;
                     g.DrawString(s.Substring(s.Length - 1), Font, brush, rt, format);
                 }
+                brush.Dispose();
+                format.Dispose();
             }
         }
         #endregion

@@ -15,6 +15,7 @@ namespace CKaikei {
 
         private const string FILEID = "CKaikei(USER)";
         private const int VERSION = 10;
+        private const int RECENTFILE_MAX = 10;	// 最近使ったファイルの最大数
 
         private static string fileID;
         private static int fileVersion;
@@ -124,41 +125,44 @@ namespace CKaikei {
             if (!File.Exists(userSettingFile)) return true;
 
             XmlTextReader doc = new XmlTextReader(userSettingFile);
-            doc.XmlResolver = null;
-            while (doc.Read()) {
-                if (doc.IsStartElement()) {
-                    switch (doc.LocalName) {
-                    case "ファイル識別":
-                        fileID = doc.ReadString();
-                        break;
-                    case "ファイルバージョン":
-                        fileVersion = Convert.ToInt32(doc.ReadString());
-                        break;
-					case "データファイル":
-						recentFileList.Add(doc.ReadString());
-                        break;
-                    case "エクスポートファイル1":
-                        exportFile[0] = doc.ReadString();
-                        break;
-                    case "エクスポートファイル2":
-                        exportFile[1] = doc.ReadString();
-                        break;
-                    case "エクスポートファイル3":
-                        exportFile[2] = doc.ReadString();
-                        break;
-                    case "エクスポートファイル4":
-                        exportFile[3] = doc.ReadString();
-                        break;
-                    case "セパレータ":
-                        separator = Convert.ToInt32(doc.ReadString());
-                        break;
-                    case "ヘッダー付加":
-                        addHeader = Convert.ToBoolean(doc.ReadString());
-                        break;
+            try {
+                doc.XmlResolver = null;
+                while (doc.Read()) {
+                    if (doc.IsStartElement()) {
+                        switch (doc.LocalName) {
+                        case "ファイル識別":
+                            fileID = doc.ReadString();
+                            break;
+                        case "ファイルバージョン":
+                            fileVersion = Convert.ToInt32(doc.ReadString());
+                            break;
+						case "データファイル":
+							recentFileList.Add(doc.ReadString());
+                            break;
+                        case "エクスポートファイル1":
+                            exportFile[0] = doc.ReadString();
+                            break;
+                        case "エクスポートファイル2":
+                            exportFile[1] = doc.ReadString();
+                            break;
+                        case "エクスポートファイル3":
+                            exportFile[2] = doc.ReadString();
+                            break;
+                        case "エクスポートファイル4":
+                            exportFile[3] = doc.ReadString();
+                            break;
+                        case "セパレータ":
+                            separator = Convert.ToInt32(doc.ReadString());
+                            break;
+                        case "ヘッダー付加":
+                            addHeader = Convert.ToBoolean(doc.ReadString());
+                            break;
+                        }
                     }
                 }
+            } finally {
+                doc.Close();
             }
-            doc.Close();
 
 			if (fileID != FILEID) {
 				VallanexLibrary.ApplicationMessage.ShowErrorMessage("初期設定ファイルが違います");
@@ -182,27 +186,30 @@ namespace CKaikei {
             Directory.CreateDirectory(UserSettingFolder);
 
             XmlTextWriter doc = new XmlTextWriter(userSettingFile, new UTF8Encoding());
-            doc.Formatting = Formatting.Indented;
-            doc.Indentation = 4;
-            doc.WriteStartDocument(true);
-            doc.WriteStartElement("UserSetting");
-            doc.WriteElementString("ファイル識別", fileID);
-            doc.WriteElementString("ファイルバージョン", fileVersion.ToString());
-            doc.WriteStartElement("最近使ったファイル");
-            foreach (string s in recentFileList) {
-                doc.WriteElementString("データファイル", s);
+            try {
+                doc.Formatting = Formatting.Indented;
+                doc.Indentation = 4;
+                doc.WriteStartDocument(true);
+                doc.WriteStartElement("UserSetting");
+                doc.WriteElementString("ファイル識別", fileID);
+                doc.WriteElementString("ファイルバージョン", fileVersion.ToString());
+                doc.WriteStartElement("最近使ったファイル");
+                foreach (string s in recentFileList) {
+                    doc.WriteElementString("データファイル", s);
+                }
+                doc.WriteEndElement();
+                doc.WriteStartElement("エクスポート");
+                doc.WriteElementString("エクスポートファイル1", exportFile[0]);
+                doc.WriteElementString("エクスポートファイル2", exportFile[1]);
+                doc.WriteElementString("エクスポートファイル3", exportFile[2]);
+                doc.WriteElementString("エクスポートファイル4", exportFile[3]);
+                doc.WriteElementString("セパレータ", separator.ToString());
+                doc.WriteElementString("ヘッダー付加", addHeader.ToString());
+                doc.WriteEndElement();
+                doc.WriteEndElement();
+            } finally {
+                doc.Close();
             }
-            doc.WriteEndElement();
-            doc.WriteStartElement("エクスポート");
-            doc.WriteElementString("エクスポートファイル1", exportFile[0]);
-            doc.WriteElementString("エクスポートファイル2", exportFile[1]);
-            doc.WriteElementString("エクスポートファイル3", exportFile[2]);
-            doc.WriteElementString("エクスポートファイル4", exportFile[3]);
-            doc.WriteElementString("セパレータ", separator.ToString());
-            doc.WriteElementString("ヘッダー付加", addHeader.ToString());
-            doc.WriteEndElement();
-            doc.WriteEndElement();
-            doc.Close();
 
             modified = false;
 
@@ -225,8 +232,8 @@ namespace CKaikei {
 
 			recentFileList.Insert(0, fileName);
 
-			while (recentFileList.Count > CKaikei.UserSetting.VERSION) {
-				recentFileList.RemoveAt(CKaikei.UserSetting.VERSION);
+			while (recentFileList.Count > RECENTFILE_MAX) {
+				recentFileList.RemoveAt(RECENTFILE_MAX);
 			}
 
 			modified = true;

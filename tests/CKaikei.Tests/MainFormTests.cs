@@ -70,6 +70,12 @@ namespace CKaikei.Tests
                 main.Close();
                 UserSetting.Load();
                 Assert.Equal(file, UserSetting.RecentFileList[0]);
+
+                // 数の壊れた設定ファイルを読んでも、ファイルを開いたままにしない
+                File.WriteAllText(Path.Combine(UserSetting.UserSettingFolder, "User.xml"), "<UserSetting><セパレータ>タブ</セパレータ></UserSetting>");
+                Assert.Throws<FormatException>(() => UserSetting.Load());
+                UserSetting.Modified = true;
+                Assert.True(UserSetting.Save());
             });
         }
 

@@ -33,6 +33,8 @@ namespace CKaikei.Tests
                 Assert.Equal("現金;;;※繰越※;;0;0;12000", lines[1]);
                 Assert.Equal("預金;;;※合計※;;8000;0;13000", lines.Last());
                 Assert.Equal(10, lines.Length);
+                // 書けないファイルには、エラーを出して出力したとは言わない
+                Job.ExportFails(Ui.Find<Button>(form, "fileButton"));
 
                 Assert.Equal(1, Job.Pages(Ui.Field<ToolStripMenuItem>(form, "printThisMenuItem").PerformClick));
             });

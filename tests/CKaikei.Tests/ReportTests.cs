@@ -155,5 +155,13 @@ namespace CKaikei.Tests
             // バイト順マークで読み方が変わらないように、バイトを Shift_JIS として読む
             return Encoding.GetEncoding("Shift_JIS").GetString(File.ReadAllBytes(file)).Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
         }
+
+        /// <summary>Writes through the ファイル button into a folder that is not there: the error is shown and no count of written lines follows.</summary>
+        public static void ExportFails(Button button)
+        {
+            Ui.Answer(Ui.Then(form => Ui.Find<TextBox>(form, "fileTextBox").Text = Path.Combine(Ui.Folder, "なし", "out.txt"), "OK"), Ui.Click("OK"));
+            button.PerformClick();
+            Assert.Empty(Application.OpenForms.OfType<VallanexLibrary.ProgressDialog>());
+        }
     }
 }

@@ -28,6 +28,8 @@ namespace CKaikei.Tests
                 Assert.Equal("1010\t現金\t12000\t30000\t21000\t21000", lines[1]);
                 Assert.Equal("\t※資産合計※\t17000\t38000\t21000\t34000", lines[3]);
                 Assert.Equal(11, lines.Length);
+                // 書けないファイルには、エラーを出して出力したとは言わない
+                Job.ExportFails(Ui.Find<Button>(form, "fileButton"));
 
                 Assert.Equal(1, Job.Pages(Ui.Find<Button>(form, "printButton").PerformClick));
 

@@ -28,6 +28,8 @@ namespace CKaikei.Tests
                 Assert.Equal("3010,会費,60000,30000,-30000", lines[1]);
                 Assert.Equal(",※支出合計※,35000,15000,-20000", lines[6]);
                 Assert.Equal(7, lines.Length);
+                // 書けないファイルには、エラーを出して出力したとは言わない
+                Job.ExportFails(Ui.Find<Button>(form, "fileButton"));
 
                 Assert.Equal(1, Job.Pages(Ui.Find<Button>(form, "printButton").PerformClick));
 
